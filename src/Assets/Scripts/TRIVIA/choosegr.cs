@@ -1,0 +1,25 @@
+using UnityEngine;
+
+public class choosegr : MonoBehaviour {
+	public GameObject frwor1;
+	public GameObject frwor2;
+	
+	public GameObject lang;
+	void  Start (){
+	
+	}
+	
+	void  Update (){
+	
+	}
+	
+	public virtual void  LOAD1 (){
+		
+		LOADSCENE.gr=1;
+		frwor2.SetActive(true);
+		frwor1.SetActive(false);
+		
+		lang.SetActive(true);
+		
+	}
+}

@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class chooseguidelang : MonoBehaviour {
+	void  Start (){
+	
+	}
+	
+	void  Update (){
+	
+	}
+}
