@@ -40,17 +40,18 @@ public static class Game {
 
 	public static string Line(string line) {
 		var words = line.Split(' ');
+		var target = Find(words[0]);
 		if (words[0] == "wait")
 			for (int i = 0; i < int.Parse(words[1]); i++) {
 				foreach (var o in GameObject.all) if (o.activeSelf) o.SendMessage("Update");
 				Time.time += Time.timeScale;
 				MonoBehaviour.ResumeDue();
 			}
-		else if (Find(words[0]) == null) return "no " + words[0] + " in level " + level;
-		else Find(words[0]).SendMessage(words[1], Find("player1")?.GetComponent<Collider>());
+		else if (target == null) return "no " + words[0] + " in level " + level;
+		else target.SendMessage(words[1], Find("player1")?.GetComponent<Collider>());
 		if (Application.loadedLevel != level) Load(Application.loadedLevel);
 		var shown = GameObject.all.Where(o => o.activeSelf && o.GetComponent<MonoBehaviour>() == null).Select(o => o.name);
-		var texts = GameObject.all.Where(o => o.GetComponent<Text>()?.text != null).Select(o => o.name + "=" + o.GetComponent<Text>().text);
+		var texts = GameObject.all.Select(o => (o.name, o.GetComponent<Text>()?.text)).Where(t => t.text != null).Select(t => t.name + "=" + t.text);
 		return $"level {level} gr {LOADSCENE.gr} timeScale {Time.timeScale}: {string.Join(" ", shown)} | {string.Join(" ", texts)}";
 	}
 }
