@@ -56,10 +56,11 @@ public class GameTests {
 
 	[Fact]
 	public void WrongAnswer() {
-		Quiz("chooseuk", 1);
-		var before = onmouseclicklathos.numlathos;
-		Play("onmouseclicklathos OnMouseDown");
-		Assert.Equal(("celebration", (before + 1).ToString(), "NO"), (Clip(), Text("numlathos1"), Text("minima")));
+		for (int round = 0; round < 2; round++) {
+			Quiz("chooseuk", 1);
+			Play("onmouseclicklathos OnMouseDown");
+		}
+		Assert.Equal(("celebration", "1", "NO"), (Clip(), Text("numlathos1"), Text("minima")));
 		Assert.True(Shown("telos") && Hidden("olo lathos contin"));
 		Assert.Equal(0f, Time.timeScale);
 	}

@@ -14,7 +14,7 @@ public class onmouseclicklathos : MonoBehaviour {
 	public Text minima;	
 	
 	void  Start (){
-		
+		numlathos=0;
 	}
 	
 	void  Update (){
